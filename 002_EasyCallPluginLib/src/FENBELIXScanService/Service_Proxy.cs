@@ -706,6 +706,7 @@ namespace EasyCallPluginLib.FENBELIXScanService {
         public FENBELIXScanServiceClient() {
         }
         
+#if NETFRAMEWORK
         public FENBELIXScanServiceClient(string endpointConfigurationName) : 
                 base(endpointConfigurationName) {
         }
@@ -717,6 +718,7 @@ namespace EasyCallPluginLib.FENBELIXScanService {
         public FENBELIXScanServiceClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(endpointConfigurationName, remoteAddress) {
         }
+#endif
         
         public FENBELIXScanServiceClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(binding, remoteAddress) {
