@@ -9,10 +9,20 @@ namespace SelviLio.MVVM.Model
 {
     public enum NotificationPositionEnum
     {
-        UPPER_LEFT,
-        LOWER_LEFT,
+        NONE,
+        TOP_LEFT,
+        TOP,
         TOP_RIGHT,
-        LOWER_RIGHT
+        LEFT,
+        CENTER,
+        RIGHT,
+        BOTTOM_LEFT,
+        BOTTOM,
+        BOTTOM_RIGHT,
+        // Dawne nazwy, aby settings.txt zapisany ze starą nazwą nadal ustawiał okno
+        UPPER_LEFT = TOP_LEFT,
+        LOWER_LEFT = BOTTOM_LEFT,
+        LOWER_RIGHT = BOTTOM_RIGHT
     }
 
     class UserSettings

@@ -1,0 +1,7 @@
+namespace SelviLio.Services
+{
+    internal interface ILoadingService
+    {
+        bool IsLoading { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using SelviLio.MVVM.ViewModel;
+
+namespace SelviLio.Services
+{
+    internal interface IViewModelManager
+    {
+        ViewModelBase CurrentVM { get; }
+
+        void ChangeViewModel<T>();
+    }
+}
