@@ -25,14 +25,13 @@ namespace SelviLio.MVVM.View
             this.PhoneNumber = phoneNumber;
             this.ShowUserInfo = patientList.Count == 0;
             this.UserInfo = "Nie znaleziono pacjenta\nprzypisanego do numeru telefonu";
+            CopyToClipboardCommand = new RelayCommand(text => Clipboard.SetText(text.ToString()));
             this.DataContext = this;
 
             this.Loaded += (o, e) => SetWindowPosition(notificationsPosition);
 
             if (autoCloseInSeconds > 0)
                 StartCloseTimer(autoCloseInSeconds);
-
-            CopyToClipboardCommand = new RelayCommand(text => Clipboard.SetText(text.ToString()));
         }
 
         private void CloseButton_Click(object sender, RoutedEventArgs e)

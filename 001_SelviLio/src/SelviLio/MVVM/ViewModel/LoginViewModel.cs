@@ -112,7 +112,7 @@ namespace SelviLio.MVVM.ViewModel
         public bool ShowConnectionTest
         {
             get { return this._showConnectionTest; }
-            set { this._showConnectionTest = value; OnPropertyChanged(nameof(ShowConnectionTest)); }
+            set { this._showConnectionTest = value; OnPropertyChanged(nameof(ShowConnectionTest)); OnPropertyChanged(nameof(IsLoggingEnabled)); }
         }
 
         public bool IsLoggingEnabled
@@ -243,7 +243,7 @@ namespace SelviLio.MVVM.ViewModel
                 if (string.IsNullOrEmpty(resultMessage))
                 {
                     _serverUrl = uri;
-                    OnPropertyChanged(nameof(VerifyServerUrl));
+                    OnPropertyChanged(nameof(ServerUrl));
                     OnPropertyChanged(nameof(ShowSerwerConfig));
                 }
                 else
