@@ -6,6 +6,7 @@ using Xunit;
 
 namespace SelviLio.Tests
 {
+    [Collection("EASYCALL_CONFIG_DIR")]
     public class UserSettingsTests : IDisposable
     {
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "easycall-" + Guid.NewGuid().ToString("N"));
