@@ -139,7 +139,11 @@ namespace EasyCallPluginLib.Tests
 
             await easyCall.Disconnnect();
 
-            Assert.Equal(0, await Ring("+48 22 100 00 05", "111"));
+            // The stand-in forgets the connection when it sees it close, which can come just after StopAsync returns.
+            var reached = 1;
+            for (int i = 0; i < 100 && (reached = await Ring("+48 22 100 00 05", "111")) != 0; i++)
+                await Task.Delay(50);
+            Assert.Equal(0, reached);
         }
 
         [Fact]
