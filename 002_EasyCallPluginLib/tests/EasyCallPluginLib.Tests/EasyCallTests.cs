@@ -52,11 +52,22 @@ namespace EasyCallPluginLib.Tests
             return int.Parse(await response.Content.ReadAsStringAsync());
         }
 
-        /// <summary>Connnect does not await the registration, so ring until the desk is reached (a ring that reaches nobody sends nothing).</summary>
-        private async Task RingWhenRegistered(string desk, string caller)
+        /// <summary>Rings until the count of reached connections is the one awaited, with a bound on the tries; answers the last count.</summary>
+        private async Task<int> RingUntil(string desk, string caller, Func<int, bool> reached)
         {
-            for (int i = 0; i < 100 && await Ring(desk, caller) == 0; i++)
+            int count = await Ring(desk, caller);
+            for (int i = 0; i < 100 && !reached(count); i++)
+            {
                 await Task.Delay(50);
+                count = await Ring(desk, caller);
+            }
+            return count;
+        }
+
+        /// <summary>Connnect does not await the registration, so ring until the desk is reached (a ring that reaches nobody sends nothing).</summary>
+        private Task RingWhenRegistered(string desk, string caller)
+        {
+            return RingUntil(desk, caller, count => count > 0);
         }
 
         private static (List<PatientData> Patients, string Number) NextCall(BlockingCollection<(List<PatientData>, string)> calls)
@@ -140,10 +151,7 @@ namespace EasyCallPluginLib.Tests
             await easyCall.Disconnnect();
 
             // The stand-in forgets the connection when it sees it close, which can come just after StopAsync returns.
-            var reached = 1;
-            for (int i = 0; i < 100 && (reached = await Ring("+48 22 100 00 05", "111")) != 0; i++)
-                await Task.Delay(50);
-            Assert.Equal(0, reached);
+            Assert.Equal(0, await RingUntil("+48 22 100 00 05", "111", count => count == 0));
         }
 
         [Fact]
