@@ -69,7 +69,8 @@ namespace SelviLio.MVVM.Model
                     {
                         String[] keyValue = streamReader.ReadLine().Split(new[] { '=' }, 2);
 
-                        settingsMap.Add(keyValue[0].ToLower(), keyValue[1]);
+                        if (keyValue.Length == 2)
+                            settingsMap[keyValue[0].ToLower()] = keyValue[1];
                     }
 
                     if (settingsMap.TryGetValue("login", out var value))
