@@ -78,7 +78,7 @@ namespace EasyCallPluginLib
             {
                 throw new Exception("Nie udało się zalogować do KS-SOMED sprawdź poprawnośc danych logowania i spróbuj ponownie");
             }
-            sessionId = loginResult.SessionId+"s";
+            sessionId = loginResult.SessionId;
 
         }
         /// <summary>
@@ -181,7 +181,7 @@ namespace EasyCallPluginLib
         #endregion
         /// <summary>
         /// Checks both services concurrently. It returns an empty string when both pass, or else a
-        /// message. It also replaces both channel fields with channels built for ksSomedUrl.
+        /// message. Each check uses a channel of its own for ksSomedUrl, closed when the check ends.
         /// </summary>
         public async Task<string> TryConnect(string ksSomedUrl){
 
@@ -193,12 +193,13 @@ namespace EasyCallPluginLib
 
             Task scanServiceTest = Task.Run(() =>
             {
+                ChannelFactory<IKSZSIScanService> scanServiceFactory = null;
                 try
                 {
-                    ChannelFactory<IKSZSIScanService> scanServiceFactory = new ChannelFactory<IKSZSIScanService>(binding, new EndpointAddress(ksSomedUrl + "/ScanService"));
-                    this.scanService = scanServiceFactory.CreateChannel();
+                    scanServiceFactory = new ChannelFactory<IKSZSIScanService>(binding, new EndpointAddress(ksSomedUrl + "/ScanService"));
+                    var scanService = scanServiceFactory.CreateChannel();
                     Console.WriteLine("Łączenie z ScanService");
-                    this.scanService.ZalogowanyOperator("test");
+                    scanService.ZalogowanyOperator("test");
                     scanServiceTestPassed = true;
                 }
                 catch (Exception e)
@@ -214,13 +215,19 @@ namespace EasyCallPluginLib
                         scanServiceTestPassed = true;
                     }
                 }
+                finally
+                {
+                    // Aborting the factory also aborts its channel, which a failed call may have faulted.
+                    scanServiceFactory?.Abort();
+                }
             });
             Task kontrolaDostepuServiceTest = Task.Run(() =>
             {
+                ChannelFactory<IKSZSIKontrolaDostepuService> kontrolaDostepuServiceFactory = null;
                 try
                 {
-                    var kontrolaDostepuServiceFactory = new ChannelFactory<IKSZSIKontrolaDostepuService>(binding, new EndpointAddress(ksSomedUrl + "/KontrolaDostepuService"));
-                    kontrolaDostepuService = kontrolaDostepuServiceFactory.CreateChannel();
+                    kontrolaDostepuServiceFactory = new ChannelFactory<IKSZSIKontrolaDostepuService>(binding, new EndpointAddress(ksSomedUrl + "/KontrolaDostepuService"));
+                    var kontrolaDostepuService = kontrolaDostepuServiceFactory.CreateChannel();
                     Console.WriteLine("Łączenie z KontrolaDostepuService");
 
                     kontrolaDostepuService.DajIdPacjenta("test");
@@ -238,7 +245,10 @@ namespace EasyCallPluginLib
                         kontrolaDostepuServiceTestPassed = true;
                     }
                 }
-
+                finally
+                {
+                    kontrolaDostepuServiceFactory?.Abort();
+                }
             });
             // The two waits run one after the other, so the whole check can take up to about two
             // timeouts (6000 ms). A test still running after its wait counts as failed.

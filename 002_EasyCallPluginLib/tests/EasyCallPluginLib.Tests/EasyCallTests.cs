@@ -88,7 +88,7 @@ namespace EasyCallPluginLib.Tests
             var easyCall = Init("+48 22 100 00 01", DefaultFormats, calls);
             await easyCall.Connnect();
 
-            // The first lookup after Init logs in again; the second uses that session. Id 7.5 is not known as 7, so it is skipped.
+            // Both lookups use the session from Init. Id 7.5 is not known as 7, so it is skipped.
             await RingWhenRegistered("+48 22 100 00 01", "600700800");
             var first = NextCall(calls);
             Assert.Equal(1, await Ring("+48 22 100 00 01", "600700800"));
