@@ -10,13 +10,13 @@ namespace SelviLio.Services
     internal class ServerConnectionService : IServerConnectionService
     {
         private UserSettings userSettings;
-        private EasyCall mitaria = new EasyCall();
+        private EasyCall easyCall = new EasyCall();
 
         public void Init(string ksSomedUrl, string login, string password, string phoneNumber)
         {
             userSettings = new UserSettings();
 
-            mitaria.Init(userSettings.SignalRServerUrl, ksSomedUrl, login, password, phoneNumber);
+            easyCall.Init(userSettings.SignalRServerUrl, ksSomedUrl, login, password, phoneNumber);
         }
 
         public void RegisterOnCall(Action<List<PatientData>, string> OnCall)
@@ -26,7 +26,7 @@ namespace SelviLio.Services
                 OnCall(patients, phoneNumber);
             });
 
-            mitaria.RegisterOnCall(result, userSettings.PhoneNumberFormats);
+            easyCall.RegisterOnCall(result, userSettings.PhoneNumberFormats);
         }
 
         public void RegisterOnOpen(Action OnOpen)
@@ -37,25 +37,25 @@ namespace SelviLio.Services
                 OnOpen();
             });
 
-            mitaria.RegisterOnOpen(result);
+            easyCall.RegisterOnOpen(result);
         }
 
         public async Task Connect()
         {
             Serilog.Log.Information("Connecting EasyCall server");
-            await mitaria.Connnect();
+            await easyCall.Connnect();
         }
 
         public async Task<string> TryConnect(string ksSomedUrl)
         {
             Serilog.Log.Information("Try to connect EasyCall server");
-            return await mitaria.TryConnect(ksSomedUrl);
+            return await easyCall.TryConnect(ksSomedUrl);
         }
 
         public async void Disconnect()
         {
             Serilog.Log.Information("Disconnecting EasyCall server");
-            await mitaria.Disconnnect();
+            await easyCall.Disconnnect();
         }
     }
 }
