@@ -73,51 +73,51 @@ namespace SelviLio.MVVM.Model
                             settingsMap[keyValue[0].ToLower()] = keyValue[1];
                     }
 
-                    if (settingsMap.TryGetValue("login", out var value))
+                    if (settingsMap.TryGetValue("login", out var login))
                     {
-                        Login = value;
+                        Login = login;
                     }
 
-                    if (settingsMap.TryGetValue("signalrserverurl", out var value2))
+                    if (settingsMap.TryGetValue("signalrserverurl", out var signalRServerUrl))
                     {
-                        SignalRServerUrl = value2;
+                        SignalRServerUrl = signalRServerUrl;
                     }
 
-                    if (settingsMap.TryGetValue("kssomedserverurl", out var value3))
+                    if (settingsMap.TryGetValue("kssomedserverurl", out var ksSomedServerUrl))
                     {
-                        KsSomedServerUrl = value3;
+                        KsSomedServerUrl = ksSomedServerUrl;
                     }
 
-                    if (settingsMap.TryGetValue("phonenumber", out var value4))
+                    if (settingsMap.TryGetValue("phonenumber", out var phoneNumber))
                     {
-                        PhoneNumber = value4;
+                        PhoneNumber = phoneNumber;
                     }
 
-                    if (settingsMap.TryGetValue("identity", out var value5))
+                    if (settingsMap.TryGetValue("identity", out var identity))
                     {
-                        Password = EncryptDecryptConverter.DecodeFrom64(value5);
+                        Password = EncryptDecryptConverter.DecodeFrom64(identity);
                     }
 
-                    if (settingsMap.TryGetValue("isautocloseenabled", out var value6))
+                    if (settingsMap.TryGetValue("isautocloseenabled", out var isAutoCloseEnabled))
                     {
-                        IsAutoCloseEnabled = Boolean.Parse(value6);
+                        IsAutoCloseEnabled = Boolean.Parse(isAutoCloseEnabled);
                     }
 
-                    if (settingsMap.TryGetValue("iskeeppasswordenabled", out var value7))
+                    if (settingsMap.TryGetValue("iskeeppasswordenabled", out var isKeepPasswordEnabled))
                     {
-                        IsKeepPasswordEnabled = Boolean.Parse(value7);
+                        IsKeepPasswordEnabled = Boolean.Parse(isKeepPasswordEnabled);
                     }
 
-                    if (settingsMap.TryGetValue("autoclosetimeinseconds", out var value8))
+                    if (settingsMap.TryGetValue("autoclosetimeinseconds", out var autoCloseTimeInSeconds))
                     {
-                        AutoCloseTimeInSeconds = Double.Parse(value8);
+                        AutoCloseTimeInSeconds = Double.Parse(autoCloseTimeInSeconds);
                     }
 
-                    if (settingsMap.TryGetValue("notificationsposition", out var value9))
+                    if (settingsMap.TryGetValue("notificationsposition", out var notificationsPosition))
                     {                       
                         try
                         {
-                            NotificationsPosition = (NotificationPositionEnum)Enum.Parse(typeof(NotificationPositionEnum), value9);
+                            NotificationsPosition = (NotificationPositionEnum)Enum.Parse(typeof(NotificationPositionEnum), notificationsPosition);
                         }
                         catch
                         {
@@ -149,20 +149,19 @@ namespace SelviLio.MVVM.Model
 
         public void SaveSettings()
         {
-            string filePath = _filePath;
             string passwordString = Password?.Length > 0 ? "Identity=" + EncryptDecryptConverter.EncodePasswordToBase64(Password) + "\n" : "";
 
 
-            System.Text.StringBuilder phonNumberString = new System.Text.StringBuilder();
+            System.Text.StringBuilder phoneNumberFormatsString = new System.Text.StringBuilder();
             for (int i = 0; i < PhoneNumberFormats.Count; i += 1)
             {
-                phonNumberString.Append(string.Format("Format{0}={1}\n", i + 1, PhoneNumberFormats[i]));
+                phoneNumberFormatsString.Append(string.Format("Format{0}={1}\n", i + 1, PhoneNumberFormats[i]));
             }
 
 
             // Zapisania ustawień
-            File.WriteAllText(filePath, string.Format("Login={0}\nSignalRServerUrl={1}\nKsSomedServerUrl={2}\nPhoneNumber={3}\n{4}NotificationsPosition={5}\nIsAutoCloseEnabled={6}\nIsKeepPasswordEnabled={7}\nAutoCloseTimeInSeconds={8}\n{9}",
-                                                     this.Login, this.SignalRServerUrl, this.KsSomedServerUrl, this.PhoneNumber, passwordString, this.NotificationsPosition, this.IsAutoCloseEnabled, this.IsKeepPasswordEnabled, this.AutoCloseTimeInSeconds, phonNumberString.ToString()));
+            File.WriteAllText(_filePath, string.Format("Login={0}\nSignalRServerUrl={1}\nKsSomedServerUrl={2}\nPhoneNumber={3}\n{4}NotificationsPosition={5}\nIsAutoCloseEnabled={6}\nIsKeepPasswordEnabled={7}\nAutoCloseTimeInSeconds={8}\n{9}",
+                                                     this.Login, this.SignalRServerUrl, this.KsSomedServerUrl, this.PhoneNumber, passwordString, this.NotificationsPosition, this.IsAutoCloseEnabled, this.IsKeepPasswordEnabled, this.AutoCloseTimeInSeconds, phoneNumberFormatsString.ToString()));
         }
         private void SetupInitValues()
         {
