@@ -36,13 +36,13 @@ namespace EasyCallPluginLib
         /// Builds the hub connection and both service channels, then logs in once. It throws if the
         /// service cannot be reached, or if the login returns a null or empty session id.
         /// </summary>
-        public void Init(string signalRUrl, string ksSomedUrl, string login, string password, string phoneNumebr)
+        public void Init(string signalRUrl, string ksSomedUrl, string login, string password, string phoneNumber)
         {
             _login = login;
             _password = password;
             _signalrServerUrl = signalRUrl;
             _ksSomedServerUrl = ksSomedUrl;
-            _phoneNumber = phoneNumebr;
+            _phoneNumber = phoneNumber;
             
             
             connection = new HubConnectionBuilder()
@@ -58,10 +58,10 @@ namespace EasyCallPluginLib
 
             var basicHttpBinding = new BasicHttpBinding();
             var scanServiceFactory = new ChannelFactory<IKSZSIScanService>(basicHttpBinding, new EndpointAddress(_ksSomedServerUrl + "/ScanService"));
-            var kontrolaDostepuServicefactory = new ChannelFactory<IKSZSIKontrolaDostepuService>(basicHttpBinding, new EndpointAddress(_ksSomedServerUrl + "/KontrolaDostepuService"));
+            var kontrolaDostepuServiceFactory = new ChannelFactory<IKSZSIKontrolaDostepuService>(basicHttpBinding, new EndpointAddress(_ksSomedServerUrl + "/KontrolaDostepuService"));
 
             scanService = scanServiceFactory.CreateChannel();
-            kontrolaDostepuService = kontrolaDostepuServicefactory.CreateChannel();
+            kontrolaDostepuService = kontrolaDostepuServiceFactory.CreateChannel();
             LoginResult loginResult;
             // Any failure of the login call is replaced by one generic exception, so the original
             // error is not passed on.
@@ -97,21 +97,21 @@ namespace EasyCallPluginLib
                 }
                 else
                 {
-                    List<string> formattedPatientId = FormatPhoneNumber(phoneNumber, phoneNumberFormats);
+                    List<string> formattedPhoneNumbers = FormatPhoneNumber(phoneNumber, phoneNumberFormats);
                     // If no format has as many X placeholders as the number has digits, the raw
                     // number is used, so at least one lookup always happens.
-                    if (formattedPatientId.Count == 0)
+                    if (formattedPhoneNumbers.Count == 0)
                     {
-                        formattedPatientId.Add(phoneNumber);
+                        formattedPhoneNumbers.Add(phoneNumber);
                     }
                     int index = 0;
                     // Formats are tried in list order, and the loop stops at the first one that
                     // returns any ids.
                     do {
-                        patientIds = kontrolaDostepuService.DajIdPacjentow(formattedPatientId[index]);
+                        patientIds = kontrolaDostepuService.DajIdPacjentow(formattedPhoneNumbers[index]);
                         index++;
                     }
-                    while (index < formattedPatientId.Count && patientIds.Length == 0);
+                    while (index < formattedPhoneNumbers.Count && patientIds.Length == 0);
 
                 }
 
@@ -126,7 +126,7 @@ namespace EasyCallPluginLib
                         patient = scanService.DajPacjenta(sessionId, intId);
                     
                     }
-                    catch(Exception exeption){
+                    catch(Exception){
                         sessionId = scanService.Login(_login , _password).SessionId;
 
                         patient = scanService.DajPacjenta(sessionId, intId);
@@ -303,7 +303,7 @@ namespace EasyCallPluginLib
                 // incoming number do not affect the count.
                 string digits = Regex.Replace(phoneNumber, @"\D", "");
 
-                int xCount = (format.Count(c => c == 'X'));
+                int xCount = format.Count(c => c == 'X');
                 // Because the counts must match, digitIndex can never go past the end of digits.
                 if (digits.Length == xCount)
                 {
