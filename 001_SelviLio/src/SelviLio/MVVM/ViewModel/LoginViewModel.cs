@@ -32,7 +32,7 @@ namespace SelviLio.MVVM.ViewModel
 
         private bool _showConnectionTest;
 
-        private double _autoCloseTimeInSecond;
+        private double _autoCloseTimeInSeconds;
 
 
         #endregion
@@ -71,8 +71,8 @@ namespace SelviLio.MVVM.ViewModel
 
         public double AutoCloseTimeInSeconds
         {
-            get { return _autoCloseTimeInSecond; }
-            set { _autoCloseTimeInSecond = value; OnPropertyChanged(nameof(AutoCloseTimeInSeconds)); }
+            get { return _autoCloseTimeInSeconds; }
+            set { _autoCloseTimeInSeconds = value; OnPropertyChanged(nameof(AutoCloseTimeInSeconds)); }
         }
 
         public String ServerUrl
@@ -152,7 +152,7 @@ namespace SelviLio.MVVM.ViewModel
             LoginCommand = new RelayCommand(async o =>
             {
                 UserSettings.Login = Login;
-                UserSettings.KsSomedServerUrl = ServerUrl = (UriConverter.ToKsSomedUrlFormat(ServerUrl));
+                UserSettings.KsSomedServerUrl = ServerUrl = UriConverter.ToKsSomedUrlFormat(ServerUrl);
                 UserSettings.PhoneNumber = PhoneNumber;
                 UserSettings.NotificationsPosition = NotificationsPosition;
                 UserSettings.IsAutoCloseEnabled = IsAutoCloseEnabled;    
@@ -177,7 +177,7 @@ namespace SelviLio.MVVM.ViewModel
                 {
                     await Task.Run(() => serverConnectionService.Init(ServerUrl, Login, passwordBox.Password, PhoneNumber));
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     loadingService.IsLoading = false;
                     dispatcher.Invoke(() =>
@@ -209,7 +209,7 @@ namespace SelviLio.MVVM.ViewModel
                 {
                     await serverConnectionService.Connect();
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     loadingService.IsLoading = false;
                     dispatcher.Invoke(() =>
@@ -238,7 +238,7 @@ namespace SelviLio.MVVM.ViewModel
 
                 var serverConnectionService = new ServerConnectionService();
 
-                string resultMessage = await serverConnectionService.TryConnect(uri.ToString());
+                string resultMessage = await serverConnectionService.TryConnect(uri);
 
                 if (string.IsNullOrEmpty(resultMessage))
                 {
