@@ -47,10 +47,9 @@ namespace SelviLio.MVVM.View
         private void SetWindowPosition(NotificationPositionEnum notificationsPosition)
         {
             PresentationSource presentationSource = PresentationSource.FromVisual(Application.Current.Windows[0]);
-            var dpi = presentationSource.CompositionTarget.TransformToDevice.M11;
             var dpiHeight = 96 * presentationSource.CompositionTarget.TransformToDevice.M22;
             var adjustedScreenWidth = SystemParameters.PrimaryScreenWidth * (96 / dpiHeight);
-            var adjustedScreeHeight = SystemParameters.PrimaryScreenHeight * (96 / dpiHeight);
+            var adjustedScreenHeight = SystemParameters.PrimaryScreenHeight * (96 / dpiHeight);
 
             switch (notificationsPosition)
             {
@@ -71,27 +70,27 @@ namespace SelviLio.MVVM.View
                     break;
                 case NotificationPositionEnum.LEFT:
                     Left = 50;
-                    Top = (adjustedScreeHeight / 2) - (this.Height / 2);
+                    Top = (adjustedScreenHeight / 2) - (this.Height / 2);
                     break;
                 case NotificationPositionEnum.CENTER:
                     Left = (adjustedScreenWidth / 2) - (this.Width / 2);
-                    Top = (adjustedScreeHeight / 2) - (this.Height / 2);
+                    Top = (adjustedScreenHeight / 2) - (this.Height / 2);
                     break;
                 case NotificationPositionEnum.RIGHT:
                     Left = (adjustedScreenWidth) - (this.Width) - 50;
-                    Top = (adjustedScreeHeight / 2) - (this.Height / 2);
+                    Top = (adjustedScreenHeight / 2) - (this.Height / 2);
                     break;
                 case NotificationPositionEnum.BOTTOM_LEFT:
                     Left = 50;
-                    Top = (adjustedScreeHeight) - (this.Height) - 50;
+                    Top = (adjustedScreenHeight) - (this.Height) - 50;
                     break;
                 case NotificationPositionEnum.BOTTOM:
                     Left = (adjustedScreenWidth / 2) - (this.Width / 2);
-                    Top = (adjustedScreeHeight) - (this.Height) - 50;
+                    Top = (adjustedScreenHeight) - (this.Height) - 50;
                     break;
                 case NotificationPositionEnum.BOTTOM_RIGHT:
                     Left = (adjustedScreenWidth) - (this.Width) - 50;
-                    Top = (adjustedScreeHeight) - (this.Height) - 50;
+                    Top = (adjustedScreenHeight) - (this.Height) - 50;
                     break;
                 default:
                     break;
