@@ -7,7 +7,7 @@ namespace EasyCallPlugin.Converters
 {
     public static class EncryptDecryptConverter
     {
-        private static readonly string encodedInditacor = "$MYENC$V1$";
+        private static readonly string encodedIndicator = "$MYENC$V1$";
 
         private static readonly string uid = WindowsIdentity.GetCurrent().Owner.AccountDomainSid.ToString();
 
@@ -18,7 +18,7 @@ namespace EasyCallPlugin.Converters
                 string encoded = System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(password + uid));
                 encoded = encoded.TrimEnd('=');
 
-                return encodedInditacor + "-" + encoded;
+                return encodedIndicator + "-" + encoded;
             }
             catch (Exception ex)
             {
@@ -36,7 +36,7 @@ namespace EasyCallPlugin.Converters
                     throw new ArgumentException("Encoded data cannot be null or empty");
 
                 var splitArray = encodedData.Split('-');
-                if (splitArray.Length != 2 || splitArray[0] != encodedInditacor)
+                if (splitArray.Length != 2 || splitArray[0] != encodedIndicator)
                     throw new FormatException("Encoded data is not in the correct format");
 
                 string base64EncodedData = splitArray[1];
@@ -76,11 +76,11 @@ namespace EasyCallPlugin.Converters
 
         public static bool CheckIfEncoded(string password)
         {
-            string[] decodedString = password.Split('-');
-            if (decodedString.Length != 2)
+            string[] splitArray = password.Split('-');
+            if (splitArray.Length != 2)
                 return false;
 
-            if (decodedString[0] != encodedInditacor)
+            if (splitArray[0] != encodedIndicator)
                 return false;
 
             return true;
